@@ -1,0 +1,4 @@
+public class BonusResponse
+{
+	public int rubies;
+}

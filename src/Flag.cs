@@ -1,0 +1,5 @@
+public enum Flag
+{
+	HasUserAgreementPopup,
+	AvocadoSupport
+}

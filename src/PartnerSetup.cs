@@ -1,0 +1,4 @@
+public class PartnerSetup
+{
+	public PartnerConfig currentPartnerConfig = new PartnerConfig();
+}

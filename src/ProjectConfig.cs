@@ -1,0 +1,4 @@
+public class ProjectConfig
+{
+	public Quality MaxQuality = Quality.Fantastic;
+}

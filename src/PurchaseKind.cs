@@ -1,0 +1,7 @@
+public enum PurchaseKind
+{
+    None,
+    Rubies10,
+    Rubies50,
+    Rubies120
+}

@@ -1,0 +1,4 @@
+public class Setup
+{
+	public bool allowShortCuts;
+}

@@ -15,6 +15,24 @@ static class Host
 		new GameObject("GlobalSetup").AddComponent<GlobalSetup>();
 	}
 
+	public static T Add<T>(string name) where T : Component
+	{
+		return new GameObject(name).AddComponent<T>();
+	}
+
+	/// <summary>Preloads the popups, hidden, in the scene's PrefabLibrary.</summary>
+	public static void Library(params IngamePopup[] popups)
+	{
+		foreach (IngamePopup popup in popups)
+			popup.gameObject.SetActive(false);
+		Add<PrefabLibrary>("PrefabLibrary").popups = popups;
+	}
+
+	public static void Click(Component target)
+	{
+		target.gameObject.SendMessage("OnClick");
+	}
+
 	public static string Output(Action action)
 	{
 		TextWriter console = Console.Out;

@@ -83,6 +83,8 @@ class Program
 		}
 		Console.WriteLine("Spinner turns from " + spinner.from + " to " + spinner.to + ", " + spinner.style);
 
+		Console.WriteLine("Economy: bonus gold of the large pack " + The.rubySetup.GetGoldExchangeRate(GoldPack.Large).GetBonusGold()
+			+ ", life refill delay " + The.rubySetup.LifeIncomeDelay + ", cheapest pack for 30 rubies " + The.rubySetup.GetMinimalPack(30));
 		Share.ShareWin(3, (DifficultyLevel)1, Share.AutoShare());
 		Console.WriteLine("Posts kept by the platform: " + The.paymentService.posts.Count);
 		AcceptGiftStat.ReportAcceptGift("friend-1", "A gift for you", "life", 1, 5, 10, 0, 10);

@@ -12,10 +12,10 @@ public abstract class RubySetupAbstract
         get
         {
             // Base refill delay; with fast refill active and multiplier 0.5 this becomes 900.
-            const int minutes = 1800;
+            const int seconds = 1800;
             // The cast truncates toward zero, so a multiplier giving a fractional result drops the
             // remainder.
-            return Integration.FastRefillActive() ? (int)(minutes * LifeRefillMultiplier) : minutes;
+            return Integration.FastRefillActive() ? (int)(seconds * LifeRefillMultiplier) : seconds;
         }
     }
 

@@ -21,8 +21,8 @@ public class TimePanel : MonoBehaviour
 			if(TimeLimit>0)
 			{
 				// Example: 30 left of 120 gives 25, so the slider tweens to 0.25 over one second.
-				float local=The.gameLogicAbstract.TimeLeft*100f/TimeLimit;
-				TweenSliderValue.Begin(progress.gameObject,1f,local/100f);
+				float percentLeft=The.gameLogicAbstract.TimeLeft*100f/TimeLimit;
+				TweenSliderValue.Begin(progress.gameObject,1f,percentLeft/100f);
 			}
 		}	
 		if(WarnWhenSeconds==0)

@@ -7,13 +7,13 @@ public class SpellSetupAbstract
 
     public virtual int GetStartLevel(Campaign campaign, SpellKind spell)
     {
-        Dictionary<SpellKind, int> result;
-        int res;
+        Dictionary<SpellKind, int> campaignSpells;
+        int startLevel;
         // Both the campaign and the spell must be configured; AvailableSpells must be assigned
         // before this is called.
-        if (AvailableSpells.TryGetValue(campaign, out result) && result.TryGetValue(spell, out res))
+        if (AvailableSpells.TryGetValue(campaign, out campaignSpells) && campaignSpells.TryGetValue(spell, out startLevel))
         {
-            return res;
+            return startLevel;
         }
 
         // Missing entries are logged and treated as level 0 rather than thrown.
